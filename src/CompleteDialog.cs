@@ -54,22 +54,22 @@ public class CompleteDialog : Dialog
         switch (currentWorld)
         {
             case 1:
-                worldName += "Beginner";
+                worldName = "Beginner";
                 break;
             case 2:
-                worldName += "Advanced";
+                worldName = "Advanced";
                 break;
             case 3:
-                worldName += "Master";
+                worldName = "Master";
                 break;
             case 4:
-                worldName += "Expert";
+                worldName = "Expert";
                 break;
             case 5:
-                worldName += "Apollo";
+                worldName = "Apollo";
                 break;
             case 6:
-                worldName += "Plato";
+                worldName = "Plato";
                 break;
         }
         var title = "Level " + currentLevel;
