@@ -12,8 +12,8 @@ public class ButtonWorld : MonoBehaviour
         world = transform.GetSiblingIndex() + 1;
         // The unlock level is the next level to play, so one less is the count completed, e.g.
         // unlock level 13 shows 12 of 60.
-        var unlockLevel = LevelController.GetUnlockLevel(world) - 1;
-        progressText.text = unlockLevel + "/" + Const.MAX_LEVEL;
+        var completedLevels = LevelController.GetUnlockLevel(world) - 1;
+        progressText.text = completedLevels + "/" + Const.MAX_LEVEL;
     }
 
     public void OnClick()
